@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Cube2DM
@@ -272,6 +274,188 @@ namespace Cube2DM
             {
                 Module1.interpolation = 1;
             }
+        }
+
+        /// <summary>
+        /// The input files of frame n, named as nsCube2DM's PrepareFileNamesFullPath names them:
+        /// the six faces front, top, bottom, left, right, back, or the one image of types 4-8.
+        /// </summary>
+        private string[] getInputFileNames(int n)
+        {
+            string folder = textBoxInputFolder.Text + "\\";
+            string num = getCurrentNumberString(comboBoxFileNumFormat.SelectedIndex, n);
+            string ext = comboBoxInputExtension.Text;
+            string[] cameras = { "@front", "@top", "@bottom", "@left", "@right", "@back" };
+            string[] names = new string[comboBoxConversionType.SelectedIndex >= 4 ? 1 : 6];
+            for (int i = 0; i < names.Length; i++)
+            {
+                switch (comboBoxConversionType.SelectedIndex)
+                {
+                    case 0:
+                    case 1:
+                        names[i] = folder + textBoxInputFileName.Text + cameras[i] + textBoxInputFileNameSeparator.Text + num + ext;
+                        break;
+                    case 2:
+                        names[i] = folder + "C" + (i + 1) + "_" + num + ext;
+                        break;
+                    case 3:
+                        names[i] = folder + "C" + num + "_" + (i + 1) + ext;
+                        break;
+                    default:
+                        names[i] = folder + textBoxInputFileName.Text + num + ext;
+                        break;
+                }
+            }
+            return names;
+        }
+
+        /// <summary>Index 0 gives no number; index 1 gives the plain number; index k pads to k digits.</summary>
+        private string getCurrentNumberString(int file_num_format_idx, int n)
+        {
+            if (file_num_format_idx <= 0)
+            {
+                return "";
+            }
+            return n.ToString(file_num_format_idx == 1 ? "#" : new string('0', file_num_format_idx));
+        }
+
+        /// <summary>
+        /// Reads the input images of frame n. A missing file throws, with labelFileNotFound's text
+        /// and the file's name as the message; the back face of type 1 may be missing.
+        /// </summary>
+        private Bitmap[] loadInputImages(int n)
+        {
+            string[] names = getInputFileNames(n);
+            Bitmap[] images = new Bitmap[names.Length];
+            for (int i = 0; i < names.Length; i++)
+            {
+                if (File.Exists(names[i]))
+                {
+                    images[i] = Module1.imread(names[i]);
+                }
+                else if (comboBoxConversionType.SelectedIndex != 1 || i != 5)
+                {
+                    throw new FileNotFoundException(labelFileNotFound.Text + names[i], names[i]);
+                }
+            }
+            return images;
+        }
+
+        private Bitmap convertFrame(Bitmap[] images)
+        {
+            // Output format 0 is the dome master, which is Module1's format 1.
+            return Module1.convert(comboBoxConversionType.SelectedIndex, images,
+                comboBoxOutputFormat.SelectedIndex == 0 ? 1 : 0,
+                (int)numericUpDownSizeOutput.Value, (int)numericUpDownSizeOutputHeight.Value, 180,
+                (double)numericUpDownDMarea.Value, (double)numericUpDownVPtheta.Value,
+                (double)numericUpDownVPphi.Value, (double)numericUpDownVPxi.Value, 0, 0, Color.Black,
+                (int)numericUpDownSizeImgTmp.Value, comboBoxInterpolationTmp2Output.SelectedIndex);
+        }
+
+        private static void disposeImages(Bitmap[] images)
+        {
+            foreach (Bitmap image in images)
+            {
+                if (image != null) image.Dispose();
+            }
+        }
+
+        private void buttonDisplayInput_Click(object sender, EventArgs e)
+        {
+            Bitmap[] images;
+            try
+            {
+                images = loadInputImages((int)numericUpDownCurrentFrame.Value);
+            }
+            catch (FileNotFoundException ex)
+            {
+                Text = ex.Message;
+                return;
+            }
+            Bitmap shown = images.Length == 6 ? Module1.cross(images, Color.Black) : images[0];
+            Module1.preview("Input", shown, (int)numericUpDownZoomDisplayInput.Value, comboBoxInterpolationInputDisplay.SelectedIndex);
+            shown.Dispose();
+            disposeImages(images);
+        }
+
+        private void buttonPreviewOutput_Click(object sender, EventArgs e)
+        {
+            Bitmap[] images;
+            try
+            {
+                images = loadInputImages((int)numericUpDownCurrentFrame.Value);
+            }
+            catch (FileNotFoundException ex)
+            {
+                Text = ex.Message;
+                return;
+            }
+            using (Bitmap output = convertFrame(images))
+            {
+                Module1.preview("Output", output, (int)numericUpDownZoomPreviewOutput.Value, comboBoxInterpolationOutputPreview.SelectedIndex);
+            }
+            disposeImages(images);
+        }
+
+        /// <summary>
+        /// Start converts one frame a timer1 tick, from the start number (or the one unnumbered
+        /// file) to the end number. Pressed during a run, it stops the run.
+        /// </summary>
+        private void buttonStartStop_Click(object sender, EventArgs e)
+        {
+            if (timer1.Enabled)
+            {
+                stopConversion();
+                return;
+            }
+            if (comboBoxFileNumFormat.SelectedIndex != 0)
+            {
+                numericUpDownCurrentFrame.Value = numericUpDownStartNum.Value;
+            }
+            buttonStartStop.Text = labelStopConversion.Text;
+            timer1.Enabled = true;
+        }
+
+        private void stopConversion()
+        {
+            timer1.Enabled = false;
+            buttonStartStop.Text = labelStartConversion.Text;
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            int n = (int)numericUpDownCurrentFrame.Value;
+            Bitmap[] images;
+            try
+            {
+                images = loadInputImages(n);
+            }
+            catch (FileNotFoundException ex)
+            {
+                stopConversion();
+                Text = ex.Message;
+                return;
+            }
+            using (Bitmap output = convertFrame(images))
+            {
+                Module1.imwrite(textBoxOutputFolder.Text + "\\" + textBoxOutputFileName.Text
+                    + getCurrentNumberString(comboBoxOutputFileNumFormat.SelectedIndex, n) + comboBoxOutputExtension.Text, output);
+            }
+            disposeImages(images);
+            if (comboBoxFileNumFormat.SelectedIndex == 0 || n >= numericUpDownEndNum.Value)
+            {
+                stopConversion();
+            }
+            else
+            {
+                numericUpDownCurrentFrame.Value = n + 1;
+            }
+        }
+
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            timer1.Enabled = false;
+            Module1.destroyAllWindows();
         }
     }
 }

@@ -169,6 +169,17 @@ namespace nsCube2DM {
 	private delegate void threadSpeedShowDel();
 	private delegate void threadStopDel();
 
+	private readonly object thread_lock = new object();
+	private System.Threading.Thread[] threads;
+	private double dm_area, vp_theta, vp_phi, vp_xi, offset_x, offset_y, angle_output;
+	private System.Collections.Generic.Dictionary<int, System.Drawing.Bitmap> movie_frames;
+	private System.Diagnostics.Process movie_writer;
+
+		public Form1() {
+			InitializeComponent();
+			bgcolor = new System.Drawing.Bitmap(1, 1);
+		}
+
 		 void DisposeComponents()
 		 {
 			 if (components != null) components.Dispose();
@@ -1400,6 +1411,362 @@ private void threadFinalize() {
 private void threadAudioAttach() {
 	// Expected frame count is end - start + 1; for example, 1..300 gives 300.
 	base.Text = "Cube2DMx64 (" + written_frames + " / " + ((int)numericUpDownEndNum.Value - (int)numericUpDownStartNum.Value + 1) + ") audio attaching...";
+}
+/// <summary>
+/// Cube2DM's start state, plus this window's own controls. Setting SelectedIndex fires the
+/// handlers, which set the matching fields; the fields that ValueChanged does not fill from the
+/// designer's values are copied here.
+/// </summary>
+private void Form1_Load(object sender, System.EventArgs e) {
+	comboBoxInputExtension.SelectedIndex = 0;
+	comboBoxConversionType.SelectedIndex = 0;
+	comboBoxOutputExtension.SelectedIndex = 0;
+	comboBoxInterpolationTmp2Output.SelectedIndex = 1;
+	comboBoxInterpolationOutputPreview.SelectedIndex = 1;
+	comboBoxInterpolationInputPreview.SelectedIndex = 1;
+	comboBoxAudioAttachment.SelectedIndex = 0;
+	// Index 1 is the dome master: the width box is locked and follows the height.
+	comboBoxOutputFormat.SelectedIndex = 1;
+	comboBoxFileNumFormat.SelectedIndex = 0;
+	comboBoxOutputFileNumFormat.SelectedIndex = 0;
+
+	checkBoxCircularMask.Checked = true;
+	Module1.circularMask = 1;
+	Module1.inputPerspective = (float)(numericUpDownPerspectiveAngle.Value);
+	zoom_previewInput = (int)numericUpDownZoomPreviewInput.Value;
+	zoom_previewOutput = (int)numericUpDownZoomPreviewOutput.Value;
+	tmpimg_mag = (int)numericUpDownSizeImgTmp.Value;
+	thread_terminate_count = -1;
+
+	textBoxInputFolder.Text = System.Windows.Forms.Application.StartupPath;
+	folderBrowserDialog1.SelectedPath = System.Windows.Forms.Application.StartupPath;
+	comboBoxInterpolationInput2Tmp.SelectedIndex = 0;
+	base.Text = labelVersion.Text;
+}
+private void buttonChooseInputFolder_Click(object sender, System.EventArgs e) {
+	if (folderBrowserDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+		textBoxInputFolder.Text = folderBrowserDialog1.SelectedPath;
+	}
+}
+/// <summary>
+/// Cube2DM's layouts: cube names with a camera label, the C-numbered names, the DM area with the
+/// circular mask (4, 5, 6, 8) and the perspective angle (7). Type 9 shows neither, and the movie
+/// types 10-15 show what 4-9 show.
+/// </summary>
+private void comboBoxConversionType_SelectedIndexChanged(object sender, System.EventArgs e) {
+	int type = comboBoxConversionType.SelectedIndex;
+	if (type >= 10) type -= 6;
+	bool cube = type < 4;
+	bool cameraNumbered = type == 2 || type == 3;
+	bool dm = type == 4 || type == 5 || type == 6 || type == 8;
+	bool perspective = type == 7;
+	textBoxInputFileName.Width = cube ? 120 : 215;
+	textBoxInputFileName.Enabled = !cameraNumbered;
+	textBoxInputFileNameSeparator.Visible = cube;
+	textBoxInputFileNameSeparator.Enabled = cube && !cameraNumbered;
+	labelInputFileNameCamera.Text = cube ? "@front" : "";
+	labelInputFileNameCamera.Visible = cube;
+	labelInputFileNameCamera.Enabled = cube && !cameraNumbered;
+	comboBoxConversionType.Width = cameraNumbered ? 355 : dm ? 170 : perspective ? 245 : 361;
+	numericUpDownDMarea.Enabled = numericUpDownDMarea.Visible = dm;
+	labelDMarea.Visible = labelDMarea.Enabled = dm;
+	checkBoxCircularMask.Visible = checkBoxCircularMask.Enabled = dm;
+	labelPerspectiveAngle.Visible = labelPerspectiveAngle.Enabled = perspective;
+	numericUpDownPerspectiveAngle.Visible = numericUpDownPerspectiveAngle.Enabled = perspective;
+	// Audio is offered for movie types only.
+	numericUpDownStartNum_ValueChanged(sender, e);
+}
+private void checkBoxCircularMask_CheckedChanged(object sender, System.EventArgs e) {
+	Module1.circularMask = checkBoxCircularMask.Checked ? 1 : 0;
+}
+private void numericUpDownPerspectiveAngle_ValueChanged(object sender, System.EventArgs e) {
+	Module1.inputPerspective = (float)(numericUpDownPerspectiveAngle.Value);
+}
+private void checkBoxOutputMask_CheckedChanged(object sender, System.EventArgs e) {
+	Module1.outputMask = checkBoxOutputMask.Checked ? 1 : 0;
+}
+private void comboBoxInterpolationInput2Tmp_SelectedIndexChanged(object sender, System.EventArgs e) {
+	Module1.interpolation = comboBoxInterpolationInput2Tmp.SelectedIndex == 0 ? 0 : 1;
+}
+private void numericUpDownSizeImgTmp_ValueChanged(object sender, System.EventArgs e) {
+	tmpimg_mag = (int)numericUpDownSizeImgTmp.Value;
+}
+/// <summary>In output format 1 (dome master) the width follows the height.</summary>
+private void numericUpDownSizeOutputHeight_ValueChanged(object sender, System.EventArgs e) {
+	if (comboBoxOutputFormat.SelectedIndex == 1) {
+		numericUpDownSizeOutput.Value = numericUpDownSizeOutputHeight.Value;
+	}
+}
+private void numericUpDownVPtheta_ValueChanged(object sender, System.EventArgs e) {
+	if (syncOutputPreview) buttonPreviewOutput_Click(sender, e);
+}
+private void numericUpDownVPphi_ValueChanged(object sender, System.EventArgs e) {
+	if (syncOutputPreview) buttonPreviewOutput_Click(sender, e);
+}
+private void numericUpDownVPxi_ValueChanged(object sender, System.EventArgs e) {
+	if (syncOutputPreview) buttonPreviewOutput_Click(sender, e);
+}
+private void comboBoxOutputExtension_SelectedIndexChanged(object sender, System.EventArgs e) {
+	numericUpDownStartNum_ValueChanged(sender, e);
+}
+/// <summary>
+/// Copies the controls into the fields that the workers read. With no number in the names, an
+/// image run is the one file, once; a movie keeps its range.
+/// </summary>
+private void readSettings() {
+	conversionType = comboBoxConversionType.SelectedIndex;
+	threads_total = (int)numericUpDownThreadsTotal.Value;
+	file_num_format_idx = input_format_idx = comboBoxFileNumFormat.SelectedIndex;
+	start_num = (int)numericUpDownStartNum.Value;
+	end_num = (file_num_format_idx == 0 && conversionType < 10) ? start_num : (int)numericUpDownEndNum.Value;
+	str_file_not_found = labelFileNotFound.Text;
+	str_input_folder = textBoxInputFolder.Text;
+	str_input_filename = textBoxInputFileName.Text;
+	str_input_separator = textBoxInputFileNameSeparator.Text;
+	str_input_extension = comboBoxInputExtension.Text;
+	output_file_num_format_idx = comboBoxOutputFileNumFormat.SelectedIndex;
+	output_format_idx = comboBoxOutputFormat.SelectedIndex;
+	output_extension_idx = comboBoxOutputExtension.SelectedIndex;
+	output_size = (int)numericUpDownSizeOutput.Value;
+	output_height = (int)numericUpDownSizeOutputHeight.Value;
+	str_output_folder = textBoxOutputFolder.Text;
+	str_output_filename = textBoxOutputFileName.Text;
+	str_output_extension = comboBoxOutputExtension.Text;
+	tmp2output_idx = comboBoxInterpolationTmp2Output.SelectedIndex;
+	audio_attachment = comboBoxAudioAttachment.Enabled ? comboBoxAudioAttachment.SelectedIndex : 0;
+	dm_area = (double)numericUpDownDMarea.Value;
+	vp_theta = (double)numericUpDownVPtheta.Value;
+	vp_phi = (double)numericUpDownVPphi.Value;
+	vp_xi = (double)numericUpDownVPxi.Value;
+	offset_x = (double)numericUpDownInputOffsetX.Value;
+	offset_y = (double)numericUpDownInputOffsetY.Value;
+	angle_output = (double)numericUpDownAngleOutput.Value;
+	lock (thread_lock) {
+		bgcolor.SetPixel(0, 0, panelBGColor.BackColor);
+	}
+}
+/// <summary>
+/// Builds frame n's names and checks them under one lock, reads the images from the names that
+/// PrepareFileNamesFullPath made, and frees them. Returns null, with the missing file's name,
+/// when a file is missing.
+/// </summary>
+private unsafe System.Drawing.Bitmap[] loadFrameImages(int n, out string missing) {
+	sbyte* fname_dm = null, fname_front = null, fname_top = null, fname_bottom = null, fname_left = null, fname_right = null, fname_back = null;
+	lock (thread_lock) {
+		PrepareFileNamesFullPath(&fname_dm, &fname_front, &fname_top, &fname_bottom, &fname_left, &fname_right, &fname_back, n);
+		missing = isFileNamesExist() ? null : conversionType >= 4 ? filename_dm
+			: System.Array.Find(new string[] { filename_front, filename_top, filename_bottom, filename_left, filename_right, filename_back }, f => !System.IO.File.Exists(f));
+	}
+	System.Drawing.Bitmap[] images = null;
+	try {
+		if (missing != null) {
+		} else if (conversionType >= 10) {
+			images = new System.Drawing.Bitmap[] { Module1.movieFrame(new string(fname_dm), n) };
+		} else if (conversionType >= 4) {
+			images = new System.Drawing.Bitmap[] { Module1.imread(new string(fname_dm)) };
+		} else {
+			string[] faces = { new string(fname_front), new string(fname_top), new string(fname_bottom), new string(fname_left), new string(fname_right), new string(fname_back) };
+			images = new System.Drawing.Bitmap[6];
+			for (int i = 0; i < 6; i++) {
+				// Only the optional back face of type 1 can be missing here.
+				if (System.IO.File.Exists(faces[i])) images[i] = Module1.imread(faces[i]);
+			}
+		}
+	} finally {
+		ReleaseFileNamesFullPath(&fname_dm, &fname_front, &fname_top, &fname_bottom, &fname_left, &fname_right, &fname_back);
+	}
+	return images;
+}
+private System.Drawing.Bitmap convertFrameImages(System.Drawing.Bitmap[] images, System.Drawing.Color bg) {
+	return Module1.convert(conversionType >= 10 ? conversionType - 6 : conversionType, images, output_format_idx,
+		output_size, output_height, angle_output, dm_area, vp_theta, vp_phi, vp_xi, offset_x, offset_y, bg,
+		tmpimg_mag, (int)getCVinterpolation(tmp2output_idx));
+}
+/// <summary>The current frame's images; null, with the missing name in the title, when a file is missing.</summary>
+private System.Drawing.Bitmap[] loadPreviewImages() {
+	if (buttonStartStop.Text != labelStopConversion.Text) readSettings();
+	string missing;
+	System.Drawing.Bitmap[] images = loadFrameImages((int)numericUpDownCurrentFrame.Value, out missing);
+	if (images == null) base.Text = str_file_not_found + missing;
+	return images;
+}
+private void buttonPreviewInput_Click(object sender, System.EventArgs e) {
+	System.Drawing.Bitmap[] images = loadPreviewImages();
+	if (images == null) return;
+	System.Drawing.Bitmap shown = images.Length == 6 ? Module1.cross(images, panelBGColor.BackColor) : images[0];
+	Module1.preview("Input", shown, zoom_previewInput, (int)getCVinterpolation(interpolation_InPreview_idx));
+	shown.Dispose();
+	foreach (System.Drawing.Bitmap image in images) if (image != null) image.Dispose();
+}
+private void buttonPreviewOutput_Click(object sender, System.EventArgs e) {
+	System.Drawing.Bitmap[] images = loadPreviewImages();
+	if (images == null) return;
+	using (System.Drawing.Bitmap output = convertFrameImages(images, panelBGColor.BackColor)) {
+		Module1.preview("Output", output, zoom_previewOutput, (int)getCVinterpolation(interpolation_OutPreview_idx));
+	}
+	foreach (System.Drawing.Bitmap image in images) if (image != null) image.Dispose();
+}
+/// <summary>
+/// Start reads the settings and starts threads_total workers; pressed during a run, it ends the
+/// run. Workers of an ended run finish their frame first.
+/// </summary>
+private void buttonStartStop_Click(object sender, System.EventArgs e) {
+	if (buttonStartStop.Text == labelStopConversion.Text) {
+		stopRun();
+		return;
+	}
+	if (threads != null) {
+		foreach (System.Threading.Thread t in threads) t.Join();
+		System.Windows.Forms.Application.DoEvents();
+	}
+	readSettings();
+	current_num = start_num;
+	written_frames = 0;
+	thread_terminate_count = 0;
+	movie_frames = new System.Collections.Generic.Dictionary<int, System.Drawing.Bitmap>();
+	if (output_extension_idx >= 8) {
+		movie_writer = Module1.movieOpen(str_output_folder + "\\" + str_output_filename + str_output_extension,
+			(double)numericUpDownOutputMovieFPS.Value, output_size, output_height);
+	}
+	Module1.thread_start = Module1.clock();
+	buttonStartStop.Text = labelStopConversion.Text;
+	numericUpDownCurrentFrame.Value = start_num;
+	thread_state = 1;
+	timer1.Enabled = true;
+	threads = new System.Threading.Thread[threads_total];
+	for (int i = 0; i < threads_total; i++) {
+		threads[i] = new System.Threading.Thread(threadConvert);
+		threads[i].IsBackground = true;
+		threads[i].Start();
+	}
+}
+private void stopRun() {
+	thread_state = 0;
+	threadStop();
+	if (movie_writer != null) {
+		Module1.movieClose(movie_writer);
+		movie_writer = null;
+	}
+}
+/// <summary>
+/// One worker: takes the next frame, reads, converts and writes it (movie frames are handed to
+/// timer1_Tick), and reports through the delegates.
+/// </summary>
+private void threadConvert() {
+	System.Drawing.Color bg;
+	lock (thread_lock) {
+		bg = bgcolor.GetPixel(0, 0);
+	}
+	while (thread_state == 1) {
+		int n;
+		lock (thread_lock) {
+			if (current_num > end_num) break;
+			n = current_num++;
+		}
+		tick_start = Module1.clock();
+		string missing;
+		System.Drawing.Bitmap[] images = loadFrameImages(n, out missing);
+		if (images == null) {
+			BeginInvoke((System.Windows.Forms.MethodInvoker)delegate {
+				stopRun();
+				base.Text = str_file_not_found + missing;
+			});
+			break;
+		}
+		tick_fileload = Module1.clock();
+		System.Drawing.Bitmap output = convertFrameImages(images, bg);
+		foreach (System.Drawing.Bitmap image in images) if (image != null) image.Dispose();
+		tick_convert = Module1.clock();
+		tick_savestart = Module1.clock();
+		if (output_extension_idx >= 8) {
+			lock (thread_lock) {
+				movie_frames[n] = output;
+			}
+		} else {
+			Module1.imwrite(str_output_folder + "\\" + str_output_filename + getCurrentNumberString(output_file_num_format_idx, n) + str_output_extension, output);
+			output.Dispose();
+		}
+		tick_end = Module1.clock();
+		BeginInvoke(new threadCurrentNumCountUpDel(threadCurrentNumCountUp));
+		BeginInvoke(new threadSpeedShowDel(threadSpeedShow));
+	}
+	// A movie is finished only when timer1_Tick has written every frame.
+	while (movie_writer != null && thread_state == 1 && written_frames < end_num - start_num + 1) {
+		System.Threading.Thread.Sleep(10);
+	}
+	BeginInvoke(new threadFinalizeImagesDel(threadFinalize));
+}
+/// <summary>
+/// Writes the finished movie frames in frame order; after the last one, closes the movie and
+/// attaches the input movie's audio. Turns itself off once the run is over.
+/// </summary>
+private void timer1_Tick(object sender, System.EventArgs e) {
+	if (movie_writer == null) {
+		if (thread_terminate_count < 0) timer1.Enabled = false;
+		return;
+	}
+	while (true) {
+		System.Drawing.Bitmap frame;
+		lock (thread_lock) {
+			if (!movie_frames.TryGetValue(start_num + written_frames, out frame)) break;
+			movie_frames.Remove(start_num + written_frames);
+		}
+		Module1.movieWrite(movie_writer, frame);
+		frame.Dispose();
+		written_frames++;
+	}
+	if (written_frames == end_num - start_num + 1) {
+		Module1.movieClose(movie_writer);
+		movie_writer = null;
+		if (audio_attachment > 0) {
+			threadAudioAttach();
+			Update();
+			Module1.audioAttach(str_output_folder + "\\" + str_output_filename + str_output_extension, str_input_folder + "\\" + str_input_filename, audio_attachment);
+		}
+	}
+}
+private void Form1_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
+	thread_state = 0;
+	if (threads != null) {
+		foreach (System.Threading.Thread t in threads) t.Join();
+	}
+	if (movie_writer != null) {
+		Module1.movieClose(movie_writer);
+		movie_writer = null;
+	}
+	timer1.Enabled = false;
+	Module1.destroyAllWindows();
+}
+private void buttonLoadMovieFile_Click(object sender, System.EventArgs e) {
+	openFileDialog1.Filter = "";
+	openFileDialog1.CheckFileExists = true;
+	if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+		loadMovieFile(openFileDialog1.FileName);
+	}
+}
+private void buttonLoadMovieFile_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) {
+	string[] files = (string[])e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop);
+	loadMovieFile(files[0]);
+}
+/// <summary>
+/// Takes the input folder and name from the movie's path, spans the start and end boxes over its
+/// frames, and moves the conversion type to its movie twin (a cube type to 10).
+/// </summary>
+private void loadMovieFile(string path) {
+	textBoxInputFolder.Text = System.IO.Path.GetDirectoryName(path);
+	textBoxInputFileName.Text = System.IO.Path.GetFileName(path);
+	end_num_max = Module1.movieFrameCount(path);
+	labelMovieTotalFrames.Text = end_num_max + " frames";
+	numericUpDownStartNum.Minimum = 1;
+	numericUpDownEndNum.Minimum = 1;
+	numericUpDownStartNum.Maximum = end_num_max;
+	numericUpDownEndNum.Maximum = end_num_max;
+	numericUpDownStartNum.Value = 1;
+	numericUpDownEndNum.Value = end_num_max;
+	labelStartNum.Enabled = labelEndNum.Enabled = true;
+	numericUpDownStartNum.Enabled = numericUpDownEndNum.Enabled = true;
+	int type = comboBoxConversionType.SelectedIndex;
+	comboBoxConversionType.SelectedIndex = type < 4 ? 10 : type < 10 ? type + 6 : type;
 }
 	}
 }
