@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -234,22 +233,89 @@ public static class Module1
         return b;
     }
 
-    /// <summary>Resizes with an OpenCV interpolation code: 0 nearest, 1 linear, 2 cubic, 3 area, 4 Lanczos4.</summary>
+    /// <summary>
+    /// Resizes with an OpenCV interpolation code: 0 nearest, 1 linear, 2 cubic, 3 area, 4 Lanczos4.
+    /// Written here because libgdiplus applies System.Drawing's InterpolationMode to none of the
+    /// DrawImage overloads that keep the image's edges opaque.
+    /// </summary>
     public static Bitmap resize(Bitmap src, int width, int height, int code)
     {
-        InterpolationMode[] modes = {
-            InterpolationMode.NearestNeighbor, InterpolationMode.Bilinear, InterpolationMode.Bicubic,
-            InterpolationMode.HighQualityBilinear, InterpolationMode.HighQualityBicubic };
-        Bitmap dst = new Bitmap(width, height, PixelFormat.Format32bppArgb);
-        using (Graphics g = Graphics.FromImage(dst))
-        using (ImageAttributes attr = new ImageAttributes())
+        int sw = src.Width, sh = src.Height;
+        int[] px = pixels(src);
+        double[][] cols = taps(sw, width, code), rows = taps(sh, height, code);
+        double[] across = new double[height * sw * 4];
+        for (int y = 0; y < height; y++)
+            for (int x = 0; x < sw; x++)
+                for (int t = 0; t < rows[y].Length; t += 2)
+                    for (int k = 0; k < 4; k++)
+                        across[(y * sw + x) * 4 + k] += rows[y][t + 1] * ((px[(int)rows[y][t] * sw + x] >> (8 * k)) & 255);
+        int[] outPx = new int[width * height];
+        for (int y = 0; y < height; y++)
+            for (int x = 0; x < width; x++)
+            {
+                int c = 0;
+                for (int k = 0; k < 4; k++)
+                {
+                    double v = 0;
+                    for (int t = 0; t < cols[x].Length; t += 2) v += cols[x][t + 1] * across[(y * sw + (int)cols[x][t]) * 4 + k];
+                    c |= Math.Max(0, Math.Min(255, (int)Math.Round(v))) << (8 * k);
+                }
+                outPx[y * width + x] = c;
+            }
+        return bitmap(outPx, width, height);
+    }
+
+    /// <summary>For each output pixel, the source pixels it reads and their weights, as index, weight pairs.</summary>
+    static double[][] taps(int n, int m, int code)
+    {
+        double scale = (double)n / m;
+        double[][] result = new double[m][];
+        for (int i = 0; i < m; i++)
         {
-            attr.SetWrapMode(WrapMode.TileFlipXY);
-            g.InterpolationMode = modes[code];
-            g.PixelOffsetMode = PixelOffsetMode.Half;
-            g.DrawImage(src, new Rectangle(0, 0, width, height), 0, 0, src.Width, src.Height, GraphicsUnit.Pixel, attr);
+            List<double> t = new List<double>();
+            double centre = (i + 0.5) * scale - 0.5, lo = i * scale, hi = (i + 1) * scale;
+            if (code == 0)
+            {
+                t.Add(Math.Min(n - 1, (int)Math.Floor((i + 0.5) * scale)));
+                t.Add(1);
+            }
+            else if (code == 3)
+            {
+                for (int j = (int)Math.Floor(lo); j < hi && j < n; j++)
+                {
+                    t.Add(j);
+                    t.Add((Math.Min(hi, j + 1) - Math.Max(lo, j)) / scale);
+                }
+            }
+            else
+            {
+                int support = code == 1 ? 1 : code == 2 ? 2 : 4;
+                double sum = 0;
+                for (int j = (int)Math.Floor(centre) - support + 1; j <= (int)Math.Floor(centre) + support; j++)
+                {
+                    double w = kernel(code, centre - j);
+                    t.Add(Math.Max(0, Math.Min(n - 1, j)));
+                    t.Add(w);
+                    sum += w;
+                }
+                for (int k = 1; k < t.Count; k += 2) t[k] /= sum;
+            }
+            result[i] = t.ToArray();
         }
-        return dst;
+        return result;
+    }
+
+    static double kernel(int code, double x)
+    {
+        x = Math.Abs(x);
+        if (code == 1) return Math.Max(0, 1 - x);
+        if (code == 2)
+        {
+            const double a = -0.75;
+            return x < 1 ? ((a + 2) * x - (a + 3)) * x * x + 1 : x < 2 ? ((a * x - 5 * a) * x + 8 * a) * x - 4 * a : 0;
+        }
+        if (x < 1e-9) return 1;
+        return x < 4 ? 4 * Math.Sin(Math.PI * x) * Math.Sin(Math.PI * x / 4) / (Math.PI * Math.PI * x * x) : 0;
     }
 
     /// <summary>Cube faces (front, top, bottom, left, right, back) laid out as a cross.</summary>
