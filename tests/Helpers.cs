@@ -112,4 +112,40 @@ static class Ui
     {
         return (Bitmap)((PictureBox)Window(title).Controls[0]).Image;
     }
+
+    public static Form Setup(bool ns, string dir, int type, string inExt, string outExt, int format, int numFormat, int start, int end)
+    {
+        Form f = WindowTests.Open(ns);
+        Set(f, "textBoxInputFolder", dir);
+        Set(f, "comboBoxConversionType", type);
+        Set(f, "textBoxInputFileName", "cube");
+        Set(f, "comboBoxInputExtension", Array.IndexOf(Cube2DMTests.Extensions, inExt));
+        Set(f, "comboBoxFileNumFormat", numFormat);
+        Set(f, "numericUpDownStartNum", start);
+        Set(f, "numericUpDownEndNum", end);
+        Set(f, "textBoxOutputFolder", dir);
+        Set(f, "textBoxOutputFileName", "out");
+        Set(f, "comboBoxOutputExtension", Array.IndexOf(Cube2DMTests.Extensions, outExt));
+        Set(f, "comboBoxOutputFileNumFormat", numFormat);
+        Set(f, "comboBoxOutputFormat", format);
+        Set(f, "numericUpDownSizeOutput", 64);
+        Set(f, "numericUpDownSizeOutputHeight", 64);
+        Set(f, "numericUpDownSizeImgTmp", 1);
+        return f;
+    }
+
+    /// <summary>Presses Start and waits until the run has ended and its workers with it.</summary>
+    public static void Run(Form f)
+    {
+        Button start = Get<Button>(f, "buttonStartStop");
+        start.PerformClick();
+        Assert.Equal("Stop", start.Text);
+        Pump(() => start.Text == "Start" && Idle(f));
+    }
+
+    public static bool Idle(Form f)
+    {
+        FieldInfo threads = f.GetType().GetField("threads", BindingFlags.NonPublic | BindingFlags.Instance);
+        return threads == null || threads.GetValue(f) == null || ((System.Threading.Thread[])threads.GetValue(f)).All(t => !t.IsAlive);
+    }
 }

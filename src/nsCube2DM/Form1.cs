@@ -1687,8 +1687,13 @@ private void threadConvert() {
 			output.Dispose();
 		}
 		tick_end = Module1.clock();
-		BeginInvoke(new threadCurrentNumCountUpDel(threadCurrentNumCountUp));
-		BeginInvoke(new threadSpeedShowDel(threadSpeedShow));
+		BeginInvoke((System.Windows.Forms.MethodInvoker)delegate {
+			// A frame that finishes after the run has ended reports nothing.
+			if (thread_state == 1) {
+				threadCurrentNumCountUp();
+				threadSpeedShow();
+			}
+		});
 	}
 	// A movie is finished only when timer1_Tick has written every frame.
 	while (movie_writer != null && thread_state == 1 && written_frames < end_num - start_num + 1) {
