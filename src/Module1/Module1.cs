@@ -425,7 +425,7 @@ public static class Module1
     /// <summary>Frame n of a movie, counted from 1.</summary>
     public static Bitmap movieFrame(string path, int n)
     {
-        return fromPng(run("ffmpeg", "-i " + systemPath(path) + " -vf select=eq(n\\," + (n - 1) + ") -vsync 0 -frames:v 1 -f image2pipe -vcodec png -", null));
+        return fromPng(run("ffmpeg", "-i " + systemPath(path) + " -vf \"select='eq(n," + (n - 1) + ")'\" -vsync 0 -frames:v 1 -f image2pipe -vcodec png -", null));
     }
 
     /// <summary>Starts an ffmpeg that writes the frames given to movieWrite into a movie.</summary>
