@@ -360,18 +360,24 @@ namespace Cube2DM
             }
         }
 
-        private void buttonDisplayInput_Click(object sender, EventArgs e)
+        /// <summary>The current frame's images; null, with the missing file in the title, when one is missing.</summary>
+        private Bitmap[] loadPreviewImages()
         {
-            Bitmap[] images;
             try
             {
-                images = loadInputImages((int)numericUpDownCurrentFrame.Value);
+                return loadInputImages((int)numericUpDownCurrentFrame.Value);
             }
             catch (FileNotFoundException ex)
             {
                 Text = ex.Message;
-                return;
+                return null;
             }
+        }
+
+        private void buttonDisplayInput_Click(object sender, EventArgs e)
+        {
+            Bitmap[] images = loadPreviewImages();
+            if (images == null) return;
             Bitmap shown = images.Length == 6 ? Module1.cross(images, Color.Black) : images[0];
             Module1.preview("Input", shown, (int)numericUpDownZoomDisplayInput.Value, comboBoxInterpolationInputDisplay.SelectedIndex);
             shown.Dispose();
@@ -380,16 +386,8 @@ namespace Cube2DM
 
         private void buttonPreviewOutput_Click(object sender, EventArgs e)
         {
-            Bitmap[] images;
-            try
-            {
-                images = loadInputImages((int)numericUpDownCurrentFrame.Value);
-            }
-            catch (FileNotFoundException ex)
-            {
-                Text = ex.Message;
-                return;
-            }
+            Bitmap[] images = loadPreviewImages();
+            if (images == null) return;
             using (Bitmap output = convertFrame(images))
             {
                 Module1.preview("Output", output, (int)numericUpDownZoomPreviewOutput.Value, comboBoxInterpolationOutputPreview.SelectedIndex);
