@@ -1731,15 +1731,10 @@ private void timer1_Tick(object sender, System.EventArgs e) {
 	}
 }
 private void Form1_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
-	thread_state = 0;
+	stopRun();
 	if (threads != null) {
 		foreach (System.Threading.Thread t in threads) t.Join();
 	}
-	if (movie_writer != null) {
-		Module1.movieClose(movie_writer);
-		movie_writer = null;
-	}
-	timer1.Enabled = false;
 	Module1.destroyAllWindows();
 }
 private void buttonLoadMovieFile_Click(object sender, System.EventArgs e) {
