@@ -12,11 +12,12 @@ public class MovieTests
         Color.White, Color.Gray, Color.FromArgb(255, 128, 0), Color.FromArgb(128, 0, 128) };
 
     /// <summary>A 10-frame movie of single-colour frames, with a sine tone.</summary>
-    static string MakeMovie(string dir)
+    static string MakeMovie(string dir, bool audio = true)
     {
         for (int k = 0; k < 10; k++) Ui.Save(Ui.Solid(Frames[k]), Path.Combine(dir, "m" + k.ToString("00") + ".png"));
         string movie = Path.Combine(dir, "movie.mp4");
-        Ui.Ffmpeg("-framerate 10 -i " + dir + "/m%02d.png -f lavfi -i sine=frequency=440:duration=1 -c:v libx264 -pix_fmt yuv420p -c:a aac " + movie);
+        Ui.Ffmpeg("-framerate 10 -i " + dir + "/m%02d.png " + (audio ? "-f lavfi -i sine=frequency=440:duration=1 -c:a aac " : "")
+            + "-c:v libx264 -pix_fmt yuv420p " + movie);
         foreach (string png in Directory.GetFiles(dir, "m*.png")) File.Delete(png);
         return movie;
     }
@@ -53,6 +54,10 @@ public class MovieTests
         Assert.Equal(10, end.Maximum);
         Assert.Equal(10, end.Value);
         Assert.Equal(1, Ui.Get<NumericUpDown>(f, "numericUpDownStartNum").Value);
+        // A dropped folder is no movie: the title shows the error and the type stays.
+        Drop(f, Ui.TempDir());
+        Assert.StartsWith("ffprobe failed", f.Text);
+        Assert.Equal(11, Ui.Get<ComboBox>(f, "comboBoxConversionType").SelectedIndex);
 
         Ui.Set(f, "comboBoxConversionType", 2);
         Ui.Set(f, "textBoxInputFolder", "");
@@ -102,6 +107,36 @@ public class MovieTests
         Assert.Matches(@"sec\)$", f.Text);
         f.Close();
         AssertFrames(Path.Combine(dir, "out" + ext), 0, 10);
+    }
+
+    /// <summary>A range that ends before its start writes no frame, and still closes the movie and ends the run.</summary>
+    [Fact]
+    public void RangeEndingBeforeItsStartClosesTheMovie()
+    {
+        string dir = Ui.TempDir();
+        Form f = Ui.Setup(true, dir, 4, ".png", ".png", 1, 4, 5, 3);
+        Ui.Set(f, "comboBoxOutputExtension", 8);
+        Ui.Run(f);
+        Ui.Pump(() => !Ui.Get<Timer>(f, "timer1").Enabled, 5000);
+        Assert.Null(Ui.Get<System.Diagnostics.Process>(f, "movie_writer"));
+        f.Close();
+    }
+
+    /// <summary>Audio asked of a movie that has none: the video is written and the title shows ffmpeg's error.</summary>
+    [Fact]
+    public void AudioOfASilentMovieEndsWithTheError()
+    {
+        string dir = Ui.TempDir();
+        string movie = MakeMovie(dir, false);
+        Form f = Ui.Setup(true, dir, 4, ".png", ".png", 1, 4, 1, 1);
+        Ui.Set(f, "comboBoxOutputExtension", 8);
+        Drop(f, movie);
+        Ui.Set(f, "comboBoxAudioAttachment", 2);
+        Ui.Run(f);
+        Assert.StartsWith("ffmpeg failed", f.Text);
+        Assert.False(Ui.Get<Timer>(f, "timer1").Enabled);
+        f.Close();
+        AssertFrames(Path.Combine(dir, "out.mp4"), 0, 10);
     }
 
     [Fact]

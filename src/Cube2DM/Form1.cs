@@ -309,14 +309,14 @@ namespace Cube2DM
             return names;
         }
 
-        /// <summary>Index 0 gives no number; index 1 gives the plain number; index k pads to k digits.</summary>
+        /// <summary>Index 0 gives no number; index k pads to k digits, so index 1 gives the plain number.</summary>
         private string getCurrentNumberString(int file_num_format_idx, int n)
         {
             if (file_num_format_idx <= 0)
             {
                 return "";
             }
-            return n.ToString(file_num_format_idx == 1 ? "#" : new string('0', file_num_format_idx));
+            return n.ToString(new string('0', file_num_format_idx));
         }
 
         /// <summary>
@@ -360,14 +360,14 @@ namespace Cube2DM
             }
         }
 
-        /// <summary>The current frame's images; null, with the missing file in the title, when one is missing.</summary>
+        /// <summary>The current frame's images; null, with the missing or unreadable file in the title, when one cannot be read.</summary>
         private Bitmap[] loadPreviewImages()
         {
             try
             {
                 return loadInputImages((int)numericUpDownCurrentFrame.Value);
             }
-            catch (FileNotFoundException ex)
+            catch (Exception ex)
             {
                 Text = ex.Message;
                 return null;
@@ -423,23 +423,23 @@ namespace Cube2DM
         private void timer1_Tick(object sender, EventArgs e)
         {
             int n = (int)numericUpDownCurrentFrame.Value;
-            Bitmap[] images;
             try
             {
-                images = loadInputImages(n);
+                Bitmap[] images = loadInputImages(n);
+                using (Bitmap output = convertFrame(images))
+                {
+                    Module1.imwrite(textBoxOutputFolder.Text + "\\" + textBoxOutputFileName.Text
+                        + getCurrentNumberString(comboBoxOutputFileNumFormat.SelectedIndex, n) + comboBoxOutputExtension.Text, output);
+                }
+                disposeImages(images);
             }
-            catch (FileNotFoundException ex)
+            catch (Exception ex)
             {
+                // A missing or unreadable input, or an output that cannot be written, ends the run.
                 stopConversion();
                 Text = ex.Message;
                 return;
             }
-            using (Bitmap output = convertFrame(images))
-            {
-                Module1.imwrite(textBoxOutputFolder.Text + "\\" + textBoxOutputFileName.Text
-                    + getCurrentNumberString(comboBoxOutputFileNumFormat.SelectedIndex, n) + comboBoxOutputExtension.Text, output);
-            }
-            disposeImages(images);
             if (comboBoxFileNumFormat.SelectedIndex == 0 || n >= numericUpDownEndNum.Value)
             {
                 stopConversion();

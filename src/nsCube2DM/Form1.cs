@@ -1093,13 +1093,13 @@ private void comboBoxFileNumFormat_SelectedIndexChanged(object sender, System.Ev
 	}
 }
 /// <summary>
-/// Index 1 uses "#", which prints 0 as an empty string; 12 gives "12". Index 4 with n = 7 gives
+/// Index 1 gives the plain number: 0 gives "0", 12 gives "12". Index 4 with n = 7 gives
 /// "0007". Index 0 or any unknown index returns an empty string.
 /// </summary>
 private string getCurrentNumberString(int file_num_format_idx, int n) {
 	string str;
 	switch (file_num_format_idx) {
-	case 1: str = n.ToString("#"); break;
+	case 1: str = n.ToString("0"); break;
 	case 2: str = n.ToString("00"); break;
 	case 3: str = n.ToString("000"); break;
 	case 4: str = n.ToString("0000"); break;
@@ -1582,13 +1582,18 @@ private System.Drawing.Bitmap convertFrameImages(System.Drawing.Bitmap[] images,
 		output_size, output_height, angle_output, dm_area, vp_theta, vp_phi, vp_xi, offset_x, offset_y, bg,
 		tmpimg_mag, (int)getCVinterpolation(tmp2output_idx));
 }
-/// <summary>The current frame's images; null, with the missing name in the title, when a file is missing.</summary>
+/// <summary>The current frame's images; null, with the missing name or the error in the title, when a file cannot be read.</summary>
 private System.Drawing.Bitmap[] loadPreviewImages() {
 	if (buttonStartStop.Text != labelStopConversion.Text) readSettings();
 	string missing;
-	System.Drawing.Bitmap[] images = loadFrameImages((int)numericUpDownCurrentFrame.Value, out missing);
-	if (images == null) base.Text = str_file_not_found + missing;
-	return images;
+	try {
+		System.Drawing.Bitmap[] images = loadFrameImages((int)numericUpDownCurrentFrame.Value, out missing);
+		if (images == null) base.Text = str_file_not_found + missing;
+		return images;
+	} catch (System.Exception ex) {
+		base.Text = ex.Message;
+		return null;
+	}
 }
 private void buttonPreviewInput_Click(object sender, System.EventArgs e) {
 	System.Drawing.Bitmap[] images = loadPreviewImages();
@@ -1665,26 +1670,35 @@ private void threadConvert() {
 		}
 		tick_start = Module1.clock();
 		string missing;
-		System.Drawing.Bitmap[] images = loadFrameImages(n, out missing);
-		if (images == null) {
+		try {
+			System.Drawing.Bitmap[] images = loadFrameImages(n, out missing);
+			if (images != null) {
+				tick_fileload = Module1.clock();
+				System.Drawing.Bitmap output = convertFrameImages(images, bg);
+				foreach (System.Drawing.Bitmap image in images) if (image != null) image.Dispose();
+				tick_convert = Module1.clock();
+				tick_savestart = Module1.clock();
+				if (output_extension_idx >= 8) {
+					lock (thread_lock) {
+						movie_frames[n] = output;
+					}
+				} else {
+					Module1.imwrite(str_output_folder + "\\" + str_output_filename + getCurrentNumberString(output_file_num_format_idx, n) + str_output_extension, output);
+					output.Dispose();
+				}
+			} else {
+				missing = str_file_not_found + missing;
+			}
+		} catch (System.Exception ex) {
+			// An unreadable input or an output that cannot be written ends the run as a missing file does.
+			missing = ex.Message;
+		}
+		if (missing != null) {
 			BeginInvoke((System.Windows.Forms.MethodInvoker)delegate {
 				stopRun();
-				base.Text = str_file_not_found + missing;
+				base.Text = missing;
 			});
 			break;
-		}
-		tick_fileload = Module1.clock();
-		System.Drawing.Bitmap output = convertFrameImages(images, bg);
-		foreach (System.Drawing.Bitmap image in images) if (image != null) image.Dispose();
-		tick_convert = Module1.clock();
-		tick_savestart = Module1.clock();
-		if (output_extension_idx >= 8) {
-			lock (thread_lock) {
-				movie_frames[n] = output;
-			}
-		} else {
-			Module1.imwrite(str_output_folder + "\\" + str_output_filename + getCurrentNumberString(output_file_num_format_idx, n) + str_output_extension, output);
-			output.Dispose();
 		}
 		tick_end = Module1.clock();
 		BeginInvoke((System.Windows.Forms.MethodInvoker)delegate {
@@ -1710,24 +1724,30 @@ private void timer1_Tick(object sender, System.EventArgs e) {
 		if (thread_terminate_count < 0) timer1.Enabled = false;
 		return;
 	}
-	while (true) {
-		System.Drawing.Bitmap frame;
-		lock (thread_lock) {
-			if (!movie_frames.TryGetValue(start_num + written_frames, out frame)) break;
-			movie_frames.Remove(start_num + written_frames);
+	try {
+		while (true) {
+			System.Drawing.Bitmap frame;
+			lock (thread_lock) {
+				if (!movie_frames.TryGetValue(start_num + written_frames, out frame)) break;
+				movie_frames.Remove(start_num + written_frames);
+			}
+			Module1.movieWrite(movie_writer, frame);
+			frame.Dispose();
+			written_frames++;
 		}
-		Module1.movieWrite(movie_writer, frame);
-		frame.Dispose();
-		written_frames++;
-	}
-	if (written_frames == end_num - start_num + 1) {
-		Module1.movieClose(movie_writer);
-		movie_writer = null;
-		if (audio_attachment > 0) {
-			threadAudioAttach();
-			Update();
-			Module1.audioAttach(str_output_folder + "\\" + str_output_filename + str_output_extension, str_input_folder + "\\" + str_input_filename, audio_attachment);
+		if (written_frames >= end_num - start_num + 1) {
+			Module1.movieClose(movie_writer);
+			movie_writer = null;
+			if (audio_attachment > 0) {
+				threadAudioAttach();
+				Update();
+				Module1.audioAttach(str_output_folder + "\\" + str_output_filename + str_output_extension, str_input_folder + "\\" + str_input_filename, audio_attachment);
+			}
 		}
+	} catch (System.Exception ex) {
+		// A movie or audio that ffmpeg cannot write ends the run with ffmpeg's error in the title.
+		stopRun();
+		base.Text = ex.Message;
 	}
 }
 private void Form1_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
@@ -1755,7 +1775,13 @@ private void buttonLoadMovieFile_DragDrop(object sender, System.Windows.Forms.Dr
 private void loadMovieFile(string path) {
 	textBoxInputFolder.Text = System.IO.Path.GetDirectoryName(path);
 	textBoxInputFileName.Text = System.IO.Path.GetFileName(path);
-	end_num_max = Module1.movieFrameCount(path);
+	try {
+		end_num_max = Module1.movieFrameCount(path);
+	} catch (System.Exception ex) {
+		// A dropped folder, or a file with no video, is no movie: the error goes to the title.
+		base.Text = ex.Message;
+		return;
+	}
 	labelMovieTotalFrames.Text = end_num_max + " frames";
 	numericUpDownStartNum.Minimum = 1;
 	numericUpDownEndNum.Minimum = 1;
