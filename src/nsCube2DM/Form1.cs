@@ -1270,9 +1270,9 @@ private bool isFileNamesExist() {
 /// <summary>
 /// Maps a combo index to the interpolation code passed on. Indexes 2 and 3 are swapped (2 gives 3,
 /// 3 gives 2), so reordering the combo items breaks this. Any index outside 0..4, including -1 for
-/// no selection, gives 0. The result is a boxed int.
+/// no selection, gives 0.
 /// </summary>
-private System.ValueType getCVinterpolation(int index) {
+private int getCVinterpolation(int index) {
 	switch (index) {
 		case 0: return 0;
 		case 1: return 1;
@@ -1580,7 +1580,7 @@ private unsafe System.Drawing.Bitmap[] loadFrameImages(int n, out string missing
 private System.Drawing.Bitmap convertFrameImages(System.Drawing.Bitmap[] images, System.Drawing.Color bg) {
 	return Module1.convert(conversionType >= 10 ? conversionType - 6 : conversionType, images, output_format_idx,
 		output_size, output_height, angle_output, dm_area, vp_theta, vp_phi, vp_xi, offset_x, offset_y, bg,
-		tmpimg_mag, (int)getCVinterpolation(tmp2output_idx));
+		tmpimg_mag, getCVinterpolation(tmp2output_idx));
 }
 /// <summary>The current frame's images; null, with the missing name or the error in the title, when a file cannot be read.</summary>
 private System.Drawing.Bitmap[] loadPreviewImages() {
@@ -1599,7 +1599,7 @@ private void buttonPreviewInput_Click(object sender, System.EventArgs e) {
 	System.Drawing.Bitmap[] images = loadPreviewImages();
 	if (images == null) return;
 	System.Drawing.Bitmap shown = images.Length == 6 ? Module1.cross(images, panelBGColor.BackColor) : images[0];
-	Module1.preview("Input", shown, zoom_previewInput, (int)getCVinterpolation(interpolation_InPreview_idx));
+	Module1.preview("Input", shown, zoom_previewInput, getCVinterpolation(interpolation_InPreview_idx));
 	shown.Dispose();
 	foreach (System.Drawing.Bitmap image in images) if (image != null) image.Dispose();
 }
@@ -1607,7 +1607,7 @@ private void buttonPreviewOutput_Click(object sender, System.EventArgs e) {
 	System.Drawing.Bitmap[] images = loadPreviewImages();
 	if (images == null) return;
 	using (System.Drawing.Bitmap output = convertFrameImages(images, panelBGColor.BackColor)) {
-		Module1.preview("Output", output, zoom_previewOutput, (int)getCVinterpolation(interpolation_OutPreview_idx));
+		Module1.preview("Output", output, zoom_previewOutput, getCVinterpolation(interpolation_OutPreview_idx));
 	}
 	foreach (System.Drawing.Bitmap image in images) if (image != null) image.Dispose();
 }
