@@ -42,7 +42,7 @@ namespace Cube2DM
             Module1.circularMask = 1;
             // ValueChanged does not fire for the designer's initial value of 60, so that value is
             // copied into Module1 here by hand.
-            Module1.inputPerspective = (float)(numericUpDownPerspectiveAngle.Value);
+            Module1.inputPerspective = (float)numericUpDownPerspectiveAngle.Value;
 
             textBoxInputFolder.Text = Application.StartupPath;
             // One dialog serves both folder buttons, so each browse opens at whichever folder was
@@ -75,11 +75,11 @@ namespace Cube2DM
         /// </summary>
         private void numericUpDownCurrentFrame_ValueChanged(object sender, EventArgs e)
         {
-            if (checkBoxInputDisplaySyncCurrent.Checked == true)
+            if (checkBoxInputDisplaySyncCurrent.Checked)
             {
                 buttonDisplayInput_Click(sender, e);
             }
-            if (checkBoxOutputPreviewSyncCurrent.Checked == true)
+            if (checkBoxOutputPreviewSyncCurrent.Checked)
             {
                 buttonPreviewOutput_Click(sender, e);
             }
@@ -207,8 +207,7 @@ namespace Cube2DM
         {
             if (comboBoxOutputFormat.SelectedIndex != 1)
             {
-                decimal value = numericUpDownSizeOutput.Value;
-                numericUpDownSizeOutputHeight.Value = value;
+                numericUpDownSizeOutputHeight.Value = numericUpDownSizeOutput.Value;
             }
         }
 
@@ -232,12 +231,12 @@ namespace Cube2DM
         private void checkBoxCircularMask_CheckedChanged(object sender, EventArgs e)
         {
             // Module1 stores these flags as 1 or 0, not as bool.
-            Module1.circularMask = checkBoxCircularMask.Checked == true ? 1 : 0;
+            Module1.circularMask = checkBoxCircularMask.Checked ? 1 : 0;
         }
 
         private void numericUpDownPerspectiveAngle_ValueChanged(object sender, EventArgs e)
         {
-            Module1.inputPerspective = (float)(numericUpDownPerspectiveAngle.Value);
+            Module1.inputPerspective = (float)numericUpDownPerspectiveAngle.Value;
         }
 
         private void comboBoxFileNumFormat_SelectedIndexChanged(object sender, EventArgs e)
@@ -260,7 +259,7 @@ namespace Cube2DM
 
         private void checkBoxOutputMask_CheckedChanged(object sender, EventArgs e)
         {
-            Module1.outputMask = (checkBoxOutputMask.Checked == true) ? 1 : 0;
+            Module1.outputMask = checkBoxOutputMask.Checked ? 1 : 0;
         }
 
         private void comboBoxInterpolationInput2Tmp_SelectedIndexChanged(object sender, EventArgs e)

@@ -1196,7 +1196,6 @@ private unsafe void PrepareFileNamesFullPath(
 			*fname_right = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(filename_right).ToPointer();
 			break;
 	}
-	return;
 }
 /// <summary>
 /// Frees the same pointer set that PrepareFileNamesFullPath filled for the current conversionType.
@@ -1234,7 +1233,6 @@ private unsafe void ReleaseFileNamesFullPath(
 			System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(*fname_right));
 			break;
 	}
-	return;
 }
 private bool isFileNamesExist() {
 	bool isOK = true;
@@ -1284,8 +1282,7 @@ private int getCVinterpolation(int index) {
 }
 private void panelBGColor_Click(object sender, System.EventArgs e) {
 	if (colorDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-		System.Drawing.Color cspot = colorDialog1.Color;
-		panelBGColor.BackColor = cspot;
+		panelBGColor.BackColor = colorDialog1.Color;
 	}
 }
 /// <summary>
@@ -1404,7 +1401,7 @@ private void threadFinalize() {
 		thread_terminate_count = -1;
 		// The elapsed clock difference is divided by 10, floored, then divided by 100, keeping two
 		// decimals. For example, 12345 gives floor(1234.5) / 100 = 12.34.
-		double sec = (System.Math.Floor((Module1.clock() - Module1.thread_start) / 10.0) / 100.0);
+		double sec = System.Math.Floor((Module1.clock() - Module1.thread_start) / 10.0) / 100.0;
 		base.Text = labelVersion.Text + " (" + sec + labelSec.Text + ")";
 	}
 }
@@ -1432,7 +1429,7 @@ private void Form1_Load(object sender, System.EventArgs e) {
 
 	checkBoxCircularMask.Checked = true;
 	Module1.circularMask = 1;
-	Module1.inputPerspective = (float)(numericUpDownPerspectiveAngle.Value);
+	Module1.inputPerspective = (float)numericUpDownPerspectiveAngle.Value;
 	zoom_previewInput = (int)numericUpDownZoomPreviewInput.Value;
 	zoom_previewOutput = (int)numericUpDownZoomPreviewOutput.Value;
 	tmpimg_mag = (int)numericUpDownSizeImgTmp.Value;
@@ -1480,7 +1477,7 @@ private void checkBoxCircularMask_CheckedChanged(object sender, System.EventArgs
 	Module1.circularMask = checkBoxCircularMask.Checked ? 1 : 0;
 }
 private void numericUpDownPerspectiveAngle_ValueChanged(object sender, System.EventArgs e) {
-	Module1.inputPerspective = (float)(numericUpDownPerspectiveAngle.Value);
+	Module1.inputPerspective = (float)numericUpDownPerspectiveAngle.Value;
 }
 private void checkBoxOutputMask_CheckedChanged(object sender, System.EventArgs e) {
 	Module1.outputMask = checkBoxOutputMask.Checked ? 1 : 0;
