@@ -165,7 +165,7 @@ namespace nsCube2DM {
 	private int audio_attachment;
 
 	private delegate void threadCurrentNumCountUpDel();
-	private delegate void threadFinalizeImagesDel();
+	private delegate void threadFinalizeDel();
 	private delegate void threadSpeedShowDel();
 	private delegate void threadStopDel();
 
@@ -1710,7 +1710,7 @@ private void threadConvert() {
 	while (movie_writer != null && thread_state == 1 && written_frames < end_num - start_num + 1) {
 		System.Threading.Thread.Sleep(10);
 	}
-	BeginInvoke(new threadFinalizeImagesDel(threadFinalize));
+	BeginInvoke(new threadFinalizeDel(threadFinalize));
 }
 /// <summary>
 /// Writes the finished movie frames in frame order; after the last one, closes the movie and
